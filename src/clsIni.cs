@@ -33,7 +33,7 @@ namespace ZenriLio
                 if (temp.ToString() == "error")
                     return Default;
                 else
-                    return Convert.ToInt16(temp.ToString());
+                    return Convert.ToInt32(temp.ToString());
             }catch{
                 return Default;
             }
@@ -82,17 +82,15 @@ namespace ZenriLio
         public static bool setIni(string fileName, string IpAppName, string IpKeyName, string IpValue)
         {
             string INIPath = fileName;
-            WritePrivateProfileString(IpAppName, IpKeyName, IpValue, INIPath);
-            // Always returns true; the result of the write call is not checked.
-            return true;
+            // Returns the write call's result, so false means the setting was not saved.
+            return WritePrivateProfileString(IpAppName, IpKeyName, IpValue, INIPath);
         }
 
         public static bool setIni(string filePath, string fileName, string IpAppName, string IpKeyName, string IpValue)
         {
             // Path and name are joined with no separator, so filePath must end with one.
             string INIPath = filePath + fileName;
-            WritePrivateProfileString(IpAppName, IpKeyName, IpValue, INIPath);
-            return true;
+            return WritePrivateProfileString(IpAppName, IpKeyName, IpValue, INIPath);
         }
 
         public static ArrayList getSectionLst(string fileName)

@@ -14,9 +14,10 @@ namespace ZenriLio
                 // Opened writable though only read; a missing key or value leaves szCU or GetValue
                 // null, and the exception returns the default.
                 RegistryKey szCU = Registry.CurrentUser.OpenSubKey(sPath, true);
-                szPMode = szCU.GetValue(sValue).ToString();
+                object szValue = szCU.GetValue(sValue);
 
                 szCU.Close();
+                szPMode = szValue.ToString();
             }catch{
 
             }
@@ -32,9 +33,10 @@ namespace ZenriLio
             {
                 // Opened read-only; any failure, including a missing value, returns the default.
                 Microsoft.Win32.RegistryKey szCU = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(sPath, false);
-                szPMode = szCU.GetValue(sValue).ToString();
+                object szValue = szCU.GetValue(sValue);
 
                 szCU.Close();
+                szPMode = szValue.ToString();
             }
             catch { }
 
@@ -82,6 +84,7 @@ namespace ZenriLio
                 // Returns null, not an empty array, when the key is missing or cannot be read.
                 RegistryKey szCU = rKey.OpenSubKey(szPath);
                 string[] szName = szCU.GetSubKeyNames();
+                szCU.Close();
 
                 return szName;
             }catch{
@@ -95,6 +98,7 @@ namespace ZenriLio
             {
                 RegistryKey szCU = rKey.OpenSubKey(szPath);
                 string[] szName = szCU.GetValueNames();
+                szCU.Close();
 
                 return szName;
             }

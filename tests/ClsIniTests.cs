@@ -25,12 +25,14 @@ namespace ZenriLio.Tests
         {
             clsIni.setIni(file, "Game", "Name", "Old");
             clsIni.setIni(file, "Patch", "Count", "3");
+            clsIni.setIni(file, "Patch", "Size", "40000");
             clsIni.setIni(file, "Game", "Login", "True");
             clsIni.setIni(file, "Patch", "Path", @"C:\Game");
             clsIni.setIni(file, "Game", "Name", "New");
             Assert.Equal("New", clsIni.ReadString(file, "Game", "Name", "none"));
             Assert.True(clsIni.ReadBool(file, "Game", "Login"));
             Assert.Equal(3, clsIni.ReadInteger(file, "Patch", "Count", 0));
+            Assert.Equal(40000, clsIni.ReadInteger(file, "Patch", "Size", 0));
             Assert.Equal(@"C:\Game", clsIni.getIni(file, "Patch", "Path"));
             Assert.Equal(new object[] { "Game", "Patch" }, clsIni.getSectionLst(file).ToArray());
         }
