@@ -110,9 +110,9 @@ namespace ZenriLio
         public int p_completetype
         {
             get { return m_p_completetype; }
-            // Convert.ToInt32 on an int returns it unchanged. There is no range check, so negative
-            // and zero values are stored as given. The same holds for state and ctimer.
-            set { m_p_completetype = Convert.ToInt32(value); }
+            // There is no range check, so negative and zero values are stored as given. The same
+            // holds for state and ctimer.
+            set { m_p_completetype = value; }
         }
         public string p_caption
         {
@@ -194,13 +194,13 @@ namespace ZenriLio
         public int state
         {
             get { return m_state; }
-            set { m_state = Convert.ToInt32(value); }
+            set { m_state = value; }
         }
         
         public int ctimer
         {
             get { return m_ctimer; }
-            set { m_ctimer = Convert.ToInt32(value); }
+            set { m_ctimer = value; }
         }
 
         public string sTime
@@ -218,21 +218,20 @@ namespace ZenriLio
         public long Size1
         {
             get { return m_Size1; }
-            // Convert.ToInt64 passes the long through unchanged, and negative sizes are kept.
-            set { m_Size1 = Convert.ToInt64(value); }
+            // Negative sizes are kept.
+            set { m_Size1 = value; }
         }
 
         public long Size2
         {
             get { return m_Size2; }
-            set { m_Size2 = Convert.ToInt64(value); }
+            set { m_Size2 = value; }
         }
 
         public int GameChk
         {
             get { return m_GameChk; }
-            // Assigned directly, with no conversion or bounds, unlike the Convert-based int
-            // setters above.
+            // Assigned directly, with no bounds, like the int setters above.
             set { m_GameChk = value; }
         }
 
