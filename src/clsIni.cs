@@ -24,11 +24,10 @@ namespace ZenriLio
         {
             try
             {
-                string INIPath = fileName;
                 StringBuilder temp = new StringBuilder(255);
                 // The literal "error" marks a missing key, so a stored value of exactly "error"
                 // also yields Default.
-                GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, INIPath);
+                GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, fileName);
 
                 if (temp.ToString() == "error")
                     return Default;
@@ -41,9 +40,8 @@ namespace ZenriLio
 
         public static bool ReadBool(string fileName, string IpAppName, string IpKeyName)
         {
-            string INIPath = fileName;
             StringBuilder temp = new StringBuilder(255);
-            GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, INIPath);
+            GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, fileName);
             // Only the exact text "True" or "1" counts as true; "true", "yes" or a missing key
             // give false.
             if ((temp.ToString() == "True") || (temp.ToString() == "1"))
@@ -54,10 +52,9 @@ namespace ZenriLio
 
         public static string ReadString(string fileName, string IpAppName, string IpKeyName, string Default)
         {
-            string INIPath = fileName;
             StringBuilder temp = new StringBuilder(255);
             // Values are read into a 255-character buffer, so longer values come back cut short.
-            GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, INIPath);
+            GetPrivateProfileString(IpAppName, IpKeyName, "error", temp, 255, fileName);
             if (temp.ToString() == "error")
                 return Default;
             else
@@ -68,10 +65,9 @@ namespace ZenriLio
         {
             try
             {
-                string INIPath = fileName;
                 StringBuilder temp = new StringBuilder(255);
                 // Empty default, so a missing key and an empty value both return "".
-                GetPrivateProfileString(IpAppName, IpKeyName, "", temp, 255, INIPath);
+                GetPrivateProfileString(IpAppName, IpKeyName, "", temp, 255, fileName);
 
                 return temp.ToString();
             }catch{
@@ -81,9 +77,8 @@ namespace ZenriLio
 
         public static bool setIni(string fileName, string IpAppName, string IpKeyName, string IpValue)
         {
-            string INIPath = fileName;
             // Returns the write call's result, so false means the setting was not saved.
-            return WritePrivateProfileString(IpAppName, IpKeyName, IpValue, INIPath);
+            return WritePrivateProfileString(IpAppName, IpKeyName, IpValue, fileName);
         }
 
         public static bool setIni(string filePath, string fileName, string IpAppName, string IpKeyName, string IpValue)
@@ -95,12 +90,11 @@ namespace ZenriLio
 
         public static ArrayList getSectionLst(string fileName)
         {
-            string szFile = fileName;
             ArrayList szRtn = new ArrayList();
 
             try
             {
-                using (StreamReader szSR = new StreamReader(szFile, Encoding.Default))
+                using (StreamReader szSR = new StreamReader(fileName, Encoding.Default))
                 {
                     string szLine;
                     while ((szLine = szSR.ReadLine()) != null)
@@ -127,11 +121,11 @@ namespace ZenriLio
             {
                 // Each entry ends with a newline; bCreate replaces the file, otherwise the line is
                 // appended.
-                string szLog = string.Format("{0}{1}", log, System.Environment.NewLine);
+                string szLog = string.Format("{0}{1}", log, Environment.NewLine);
                 if( bCreate == true )
-                    System.IO.File.WriteAllText(szPath, szLog, System.Text.Encoding.Default);
+                    File.WriteAllText(szPath, szLog, Encoding.Default);
                 else
-                    System.IO.File.AppendAllText(szPath, szLog, System.Text.Encoding.Default);
+                    File.AppendAllText(szPath, szLog, Encoding.Default);
             }catch{ }
 
         }
