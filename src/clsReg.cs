@@ -32,7 +32,7 @@ namespace ZenriLio
             try
             {
                 // Opened read-only; any failure, including a missing value, returns the default.
-                Microsoft.Win32.RegistryKey szCU = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(sPath, false);
+                RegistryKey szCU = Registry.LocalMachine.OpenSubKey(sPath, false);
                 object szValue = szCU.GetValue(sValue);
 
                 szCU.Close();
