@@ -7,7 +7,7 @@ namespace ZenriLio
     {
         public static string GetValueHKCU(string sPath, string sValue, string sObjDefaultValue)
         {
-            string szPMode = sObjDefaultValue;
+            string szRtn = sObjDefaultValue;
 
             try
             {
@@ -17,17 +17,17 @@ namespace ZenriLio
                 object szValue = szCU.GetValue(sValue);
 
                 szCU.Close();
-                szPMode = szValue.ToString();
+                szRtn = szValue.ToString();
             }catch{
 
             }
 
-            return szPMode;
+            return szRtn;
         }
 
         public static string GetValueHKLM(string sPath, string sValue, string sObjDefaultValue)
         {
-            string szPMode = sObjDefaultValue;
+            string szRtn = sObjDefaultValue;
 
             try
             {
@@ -36,11 +36,11 @@ namespace ZenriLio
                 object szValue = szCU.GetValue(sValue);
 
                 szCU.Close();
-                szPMode = szValue.ToString();
+                szRtn = szValue.ToString();
             }
             catch { }
 
-            return szPMode;
+            return szRtn;
         }
 
         public static bool SetValueHKCU(string sPath, string sName, object sObjValue)
